@@ -14,7 +14,7 @@ namespace Quaviza.Keyboard.Communication.Protocol.v3.Utils
         {
             // Payloads longer than 43 bytes are accepted; only shorter ones are rejected.
             if (payload.Length < PayloadSize)
-                throw new ArgumentOutOfRangeException(string.Format("{0} parameter must be at least equals to {1}", nameof(payload), PayloadSize));
+                throw new ArgumentOutOfRangeException(nameof(payload), string.Format("{0} parameter must be at least equals to {1}", nameof(payload), PayloadSize));
 
             var reader = new QuavizaBinaryReader(payload);
 

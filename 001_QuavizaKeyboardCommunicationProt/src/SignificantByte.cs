@@ -1,0 +1,7 @@
+namespace Quaviza.Core
+{
+    public enum SignificantByte
+    {
+        Less
+    }
+}
