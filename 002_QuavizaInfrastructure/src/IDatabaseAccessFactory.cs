@@ -1,0 +1,7 @@
+namespace Quaviza.Infrastructure
+{
+    public interface IDatabaseAccessFactory
+    {
+        DatabaseAccess CreateDatabaseAccess();
+    }
+}
