@@ -35,9 +35,7 @@ namespace Quaviza.Infrastructure.Repositories
             {
                 // First throws InvalidOperationException when no category has this id, unlike
                 // delete and update, which do nothing in that case.
-                var category = access.DbContext.Categories.First(o => o.Id == id);
-
-                return category.ToDomainModel();
+                return access.DbContext.Categories.First(o => o.Id == id).ToDomainModel();
             }
         }
 
@@ -45,9 +43,7 @@ namespace Quaviza.Infrastructure.Repositories
         {
             using (var access = _databaseAccessFactory.CreateDatabaseAccess())
             {
-                var exists = access.DbContext.Categories.Any(o => o.Id == id);
-
-                return exists;
+                return access.DbContext.Categories.Any(o => o.Id == id);
             }
         }
 
